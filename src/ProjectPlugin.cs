@@ -21,6 +21,13 @@ namespace RhinoCodePlatform.Rhino3D.Projects.Plugin
       if (s_codes != null)
         return;
       s_codes = new Dictionary<Guid, Func<RhinoDoc, RunMode, Result>>();
+      Join(LaserCuttingCode.Run, // 2dLaserCutting
+        "d89ec748-3ee3-40c8-ab67-9fc5c5870613", "1f72c6d0-3d33-4c58-8bf3-1de7b955fab7", "22b56f53-b237-46b6-b255-017050a4c035",
+        "35537db0-84d7-4ad4-b98f-69e22ab9fac3", "478c3e81-c354-491b-96c1-f0c11ae0abef", "543f39c0-c538-4d23-b7af-9339dad0f443",
+        "546a28b2-1414-4815-9726-7dec4b529208", "8a889213-9e4d-49a8-94ba-e493bbb6ef6b", "8b213b25-3601-4127-bd36-c91a7ed221d1",
+        "a26ee2b9-44d6-4768-a2ac-5664325bb43d", "a57802bb-395e-45bb-9243-bbc685619171", "e15edf9f-e95a-429c-ad00-9895cbd0e396",
+        "f187f7c2-1aa5-4aa0-bb25-8e2396971ef8", "f853c33a-f977-4de7-bf3f-7a5f3aca446c", "041a559d-7453-4d9d-914a-7998918582e9",
+        "acd7a8a2-926f-4fdc-b52f-ccafcc273cbe");
     }
 
     static void Join(Func<RhinoDoc, RunMode, Result> code, params string[] commandIds)
@@ -28,6 +35,12 @@ namespace RhinoCodePlatform.Rhino3D.Projects.Plugin
       foreach (var id in commandIds)
         s_codes.Add(new Guid(id), code);
     }
+
+    /// <summary>
+    /// How the codes name an object in what they print: by its name, else by its id.
+    /// </summary>
+    internal static string NameOrId(Rhino.DocObjects.RhinoObject rhinoObject) =>
+      string.IsNullOrEmpty(rhinoObject.Attributes.Name) ? rhinoObject.Id.ToString() : rhinoObject.Attributes.Name;
 
     /// <summary>
     /// Runs the code of the command id with the document and run mode, and returns its result; an

@@ -1,7 +1,9 @@
 using System;
 using System.IO;
+using System.Linq;
 using Rhino;
 using Rhino.Commands;
+using Rhino.Geometry;
 using Rhino.PlugIns;
 using Xunit;
 
@@ -41,5 +43,32 @@ public class CommandTests
     foreach (var name in new[] { "2dLaserCutting", "2dLexportSingleDwg", "2dLnameObjectsInBlocks", "2dLselNameObj",
       "2dLweightVolume", "exportSingleDwg", "nameObjectsInBlocks", "selSameNameObjs", "poidsVolume" })
       Assert.True(Command.IsCommand(name), name);
+  }
+
+  [Fact]
+  public void LaserCuttingLaysPlanarOutlinesFlatInARowOneGapApart()
+  {
+    var doc = Open("curve Upright 50,0,0 100,0,0 100,0,50 0,0,50 0,0,0 50,0,0\n" +
+      "curve Tilted 5,5,5 65,5,5 65,35,35 5,35,35 5,5,5\ncurve Warped 0,0,0 10,0,0 10,10,5 0,10,0 0,0,0");
+    Assert.Contains("Warped is not planar", Type("2dLaserCutting Upright Tilted Warped _Enter 5"));
+    Assert.Equal(Result.Success, Command.LastCommandResult);
+    var objects = doc.Objects.ToList();
+    Assert.Equal(5, objects.Count);
+    double left = 0;
+    for (int i = 0; i < 2; i++)
+    {
+      PolylineCurve original = (PolylineCurve)objects[i].Geometry, flat = (PolylineCurve)objects[i + 3].Geometry;
+      Assert.Equal(objects[i].Attributes.Name, objects[i + 3].Attributes.Name);
+      var box = flat.GetBoundingBox(true);
+      Assert.Equal(left, box.Min.X, 6);
+      Assert.Equal(0, box.Min.Y, 6);
+      for (int p = 0; p < flat.PointCount; p++)
+      {
+        Assert.Equal(0, flat.Point(p).Z, 6);
+        if (p > 0)
+          Assert.Equal(original.Point(p).DistanceTo(original.Point(p - 1)), flat.Point(p).DistanceTo(flat.Point(p - 1)), 6);
+      }
+      left = box.Max.X + 5;
+    }
   }
 }
