@@ -28,6 +28,9 @@ namespace RhinoCodePlatform.Rhino3D.Projects.Plugin
         "a26ee2b9-44d6-4768-a2ac-5664325bb43d", "a57802bb-395e-45bb-9243-bbc685619171", "e15edf9f-e95a-429c-ad00-9895cbd0e396",
         "f187f7c2-1aa5-4aa0-bb25-8e2396971ef8", "f853c33a-f977-4de7-bf3f-7a5f3aca446c", "041a559d-7453-4d9d-914a-7998918582e9",
         "acd7a8a2-926f-4fdc-b52f-ccafcc273cbe");
+      Join(ExportSingleDwgCode.Run, // 2dLexportSingleDwg, exportSingleDwg
+        "4431ab2f-f861-4b22-8cb4-18ed3dba2cda", "6ebc46b2-dd26-4e1c-8be5-ceacd25f102d", "feb023a5-f62b-4249-be9b-4e33444ac937",
+        "7e2890ec-bf22-4779-a3ba-e18086e89cda", "ce0fca4d-1431-4c62-9afc-efd3c8d959f1", "85d9df8a-b253-433d-9f5f-c3df04f3fafd");
     }
 
     static void Join(Func<RhinoDoc, RunMode, Result> code, params string[] commandIds)

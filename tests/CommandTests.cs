@@ -71,4 +71,25 @@ public class CommandTests
       left = box.Max.X + 5;
     }
   }
+
+  [Fact]
+  public void ExportSingleDwgWritesOneFilePerNameAndLeavesOutTheUnnamed()
+  {
+    var doc = Open("curve Rib 0,0,0 10,0,0 10,10,0 0,0,0\nbox Rib 0,0,0 1,1,1\nbox Plate 0,0,0 2,2,2\ncurve - 0,0,0 1,0,0");
+    var target = Directory.CreateDirectory(Path.Combine(folder, "export")).FullName;
+    Assert.Contains("1 objects with no name", Type($"2dLexportSingleDwg Rib Plate {doc.Objects.Last().Id} _Enter \"{target}\""));
+    Assert.Equal(new[] { "Plate.dwg", "Rib.dwg" }, Directory.GetFiles(target).Select(Path.GetFileName).OrderBy(n => n));
+    Assert.Equal(new[] { "Curve Rib", "Brep Rib" }, File.ReadAllLines(Path.Combine(target, "Rib.dwg")).Select(l => string.Join(" ", l.Split(' ').Take(2))));
+    Assert.StartsWith("Brep Plate ", File.ReadAllText(Path.Combine(target, "Plate.dwg")));
+  }
+
+  [Fact]
+  public void ExportSingleDwgFailsAndWritesNothingWhenTheFolderIsMissing()
+  {
+    var doc = Open("box Plate 0,0,0 2,2,2");
+    Type($"exportSingleDwg Plate _Enter \"{Path.Combine(folder, "missing")}\"");
+    Assert.Equal(Result.Failure, Command.LastCommandResult);
+    Assert.False(Directory.Exists(Path.Combine(folder, "missing")));
+    Assert.Empty(Directory.GetFiles(folder, "*.dwg", SearchOption.AllDirectories));
+  }
 }
