@@ -1,11 +1,13 @@
 using System;
 using System.IO;
 using Rhino;
+using Rhino.DocObjects;
 using Rhino.PlugIns;
 
 /// <summary>
 /// Does the host's part and no more: opens the model file named on the command line, loads the
-/// plug-in built beside this program, then runs each line typed as a command.
+/// plug-in built beside this program, then runs each line typed as a command. It lists the model's
+/// objects with their ids, since objects are picked by name or id and some have no name.
 /// </summary>
 static class Program
 {
@@ -16,13 +18,15 @@ static class Program
       Console.Error.WriteLine("usage: mono example.exe MODEL_FILE");
       return 2;
     }
-    RhinoDoc.Open(args[0], out _);
+    var doc = RhinoDoc.Open(args[0], out _);
     var rhp = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "2dLaserCutting.rhp");
     if (PlugIn.LoadPlugIn(rhp, out _) != LoadPlugInResult.Success)
     {
       Console.Error.WriteLine($"cannot load {rhp}");
       return 1;
     }
+    foreach (var o in doc.Objects)
+      Console.WriteLine($"{o.Id} {o.ObjectType} {o.Attributes.Name ?? "-"} {(o as InstanceObject)?.InstanceDefinition.Name}");
     while (true)
     {
       Console.Write("Command: ");

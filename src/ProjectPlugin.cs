@@ -31,6 +31,9 @@ namespace RhinoCodePlatform.Rhino3D.Projects.Plugin
       Join(ExportSingleDwgCode.Run, // 2dLexportSingleDwg, exportSingleDwg
         "4431ab2f-f861-4b22-8cb4-18ed3dba2cda", "6ebc46b2-dd26-4e1c-8be5-ceacd25f102d", "feb023a5-f62b-4249-be9b-4e33444ac937",
         "7e2890ec-bf22-4779-a3ba-e18086e89cda", "ce0fca4d-1431-4c62-9afc-efd3c8d959f1", "85d9df8a-b253-433d-9f5f-c3df04f3fafd");
+      Join(NameObjectsInBlocksCode.Run, // 2dLnameObjectsInBlocks, nameObjectsInBlocks
+        "2f93127d-cb65-48a4-9bce-4dfbc167c343", "9162d835-6d56-4e5d-83bd-dc4dcb6658ed", "91e2834b-a45e-4ab9-aab0-7380649e40d3",
+        "b01932e6-c316-4038-9304-46102508d4e3", "5246decd-077f-4ade-863b-32d0a6a2751b");
     }
 
     static void Join(Func<RhinoDoc, RunMode, Result> code, params string[] commandIds)

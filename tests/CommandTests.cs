@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using Rhino;
 using Rhino.Commands;
+using Rhino.DocObjects;
 using Rhino.Geometry;
 using Rhino.PlugIns;
 using Xunit;
@@ -91,5 +92,17 @@ public class CommandTests
     Assert.Equal(Result.Failure, Command.LastCommandResult);
     Assert.False(Directory.Exists(Path.Combine(folder, "missing")));
     Assert.Empty(Directory.GetFiles(folder, "*.dwg", SearchOption.AllDirectories));
+  }
+
+  [Fact]
+  public void NameObjectsInBlocksNamesEachDefinitionsObjectsAfterItsBlock()
+  {
+    var doc = Open("block Frame\n  curve - 0,0,0 1,0,0\n  box Old 0,0,0 1,1,1\nblock Panel\n  box - 0,0,0 2,2,2\n" +
+      "insert Frame 0,0,0\ninsert Frame 5,0,0\ninsert Panel 9,0,0\ncurve Loose 0,0,0 3,0,0");
+    var instances = string.Join(" ", doc.Objects.OfType<InstanceObject>().Select(o => o.Id));
+    Assert.Contains("3 objects named in 2 blocks", Type($"2dLnameObjectsInBlocks {instances} _Enter"));
+    foreach (var block in new[] { "Frame", "Panel" })
+      Assert.All(doc.InstanceDefinitions.Find(block).GetObjects(), o => Assert.Equal(block, o.Attributes.Name));
+    Assert.Equal("Loose", doc.Objects.Last().Attributes.Name);
   }
 }
