@@ -34,6 +34,9 @@ namespace RhinoCodePlatform.Rhino3D.Projects.Plugin
       Join(NameObjectsInBlocksCode.Run, // 2dLnameObjectsInBlocks, nameObjectsInBlocks
         "2f93127d-cb65-48a4-9bce-4dfbc167c343", "9162d835-6d56-4e5d-83bd-dc4dcb6658ed", "91e2834b-a45e-4ab9-aab0-7380649e40d3",
         "b01932e6-c316-4038-9304-46102508d4e3", "5246decd-077f-4ade-863b-32d0a6a2751b");
+      Join(SelectSameNameCode.Run, // 2dLselNameObj, selSameNameObjs
+        "3e7b4828-8147-41de-b376-94ad0885f413", "863a3fb5-b92d-4471-a67c-a21fd4e3d5d2", "f2291877-9234-4ac4-809a-eac1a7fdbde5",
+        "906a6e18-a9e5-4701-900b-93e3548642ff", "ee08aa66-510a-4d90-a7d1-95de5fd16a6f");
     }
 
     static void Join(Func<RhinoDoc, RunMode, Result> code, params string[] commandIds)

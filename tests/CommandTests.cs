@@ -105,4 +105,23 @@ public class CommandTests
       Assert.All(doc.InstanceDefinitions.Find(block).GetObjects(), o => Assert.Equal(block, o.Attributes.Name));
     Assert.Equal("Loose", doc.Objects.Last().Attributes.Name);
   }
+
+  static string[] Selected(RhinoDoc doc) => doc.Objects.Where(o => o.IsSelected(false) > 0).Select(o => o.Attributes.Name).ToArray();
+
+  [Fact]
+  public void SelNameObjSelectsEveryObjectWithThePickedObjectsName()
+  {
+    var doc = Open("curve Rib 0,0,0 1,0,0\nbox Plate 0,0,0 1,1,1\nbox Rib 0,0,0 2,2,2\ncurve Rib 0,0,0 0,1,0");
+    Assert.Contains("3 objects named Rib selected", Type($"2dLselNameObj {doc.Objects.Last().Id}"));
+    Assert.Equal(new[] { "Rib", "Rib", "Rib" }, Selected(doc));
+  }
+
+  [Fact]
+  public void SelNameObjSelectsNothingWhenThePickedObjectHasNoName()
+  {
+    var doc = Open("curve - 0,0,0 1,0,0\ncurve Rib 0,0,0 0,1,0");
+    Type($"selSameNameObjs {doc.Objects.First().Id}");
+    Assert.Equal(Result.Nothing, Command.LastCommandResult);
+    Assert.Empty(Selected(doc));
+  }
 }
