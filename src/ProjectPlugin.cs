@@ -37,6 +37,9 @@ namespace RhinoCodePlatform.Rhino3D.Projects.Plugin
       Join(SelectSameNameCode.Run, // 2dLselNameObj, selSameNameObjs
         "3e7b4828-8147-41de-b376-94ad0885f413", "863a3fb5-b92d-4471-a67c-a21fd4e3d5d2", "f2291877-9234-4ac4-809a-eac1a7fdbde5",
         "906a6e18-a9e5-4701-900b-93e3548642ff", "ee08aa66-510a-4d90-a7d1-95de5fd16a6f");
+      Join(WeightVolumeCode.Run, // 2dLweightVolume, poidsVolume
+        "1bbd26cf-597b-4e5e-a5a4-e8483bd1ff87", "4f91114a-5b58-4571-b0df-14d97c3bc2d4", "96e6bd2c-d110-494e-82db-7e3cd1f8c2a4",
+        "00e7e402-4875-46ec-acda-da6604ba4eb9", "f53cabf3-334c-41ef-8f92-92a724f899f4");
     }
 
     static void Join(Func<RhinoDoc, RunMode, Result> code, params string[] commandIds)

@@ -124,4 +124,15 @@ public class CommandTests
     Assert.Equal(Result.Nothing, Command.LastCommandResult);
     Assert.Empty(Selected(doc));
   }
+
+  [Fact]
+  public void WeightVolumeWeighsEachSolidAndRefusesANegativeDensity()
+  {
+    Open("box Sheet 0,0,0 1000,500,18\nbox Cube 0,0,0 200,200,200");
+    var output = Type("2dLweightVolume Sheet Cube _Enter -5 600");
+    Assert.Contains("The number must be at least 0", output);
+    Assert.Contains("Sheet: 0.009 m³, 5.4 kg", output);
+    Assert.Contains("Cube: 0.008 m³, 4.8 kg", output);
+    Assert.Contains("Total: 0.017 m³, 10.2 kg", output);
+  }
 }
