@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using Rhino;
 using Rhino.Commands;
 using Rhino.DocObjects;
@@ -27,23 +28,40 @@ public class CommandTests
     return doc;
   }
 
-  static string Type(string macro)
+  static string Type(string macro) => Capture(() => RhinoApp.RunScript(macro, false));
+
+  static string Capture(Action action)
   {
     var output = new StringWriter();
     Console.SetOut(output);
     Console.SetIn(new StringReader(""));
-    RhinoApp.RunScript(macro, false);
+    action();
     return output.ToString();
   }
 
   [Fact]
-  public void PlugInLoadsAndRegistersItsNineCommands()
+  public void PlugInLoadsAndEveryCommandClassReachesItsJobsCode()
   {
-    Open("");
-    Assert.NotNull(PlugIn.Find(plugInId));
-    foreach (var name in new[] { "2dLaserCutting", "2dLexportSingleDwg", "2dLnameObjectsInBlocks", "2dLselNameObj",
-      "2dLweightVolume", "exportSingleDwg", "nameObjectsInBlocks", "selSameNameObjs", "poidsVolume" })
-      Assert.True(Command.IsCommand(name), name);
+    var doc = Open("");
+    string select = "Select objects to export", block = "Select block instances", one = "Select an object", solids = "Select closed solids";
+    var firstPrompts = new[]
+    {
+      ("2dLaserCutting", "Select the parts' outlines"), ("2dLexportSingleDwg", select), ("exportSingleDwg", select),
+      ("2dLnameObjectsInBlocks", block), ("nameObjectsInBlocks", block), ("2dLselNameObj", one), ("selSameNameObjs", one),
+      ("2dLweightVolume", solids), ("poidsVolume", solids),
+    }.ToDictionary(p => p.Item1, p => p.Item2);
+    Assert.All(firstPrompts.Keys, name => Assert.True(Command.IsCommand(name), name));
+
+    var classes = PlugIn.Find(plugInId).Assembly.GetTypes().Where(t => t.IsSubclassOf(typeof(Command))).ToList();
+    Assert.Equal(37, classes.Count);
+    foreach (var type in classes)
+    {
+      var command = (Command)type.GetProperty("Instance").GetValue(null);
+      var runCommand = type.GetMethod("RunCommand", BindingFlags.NonPublic | BindingFlags.Instance);
+      object result = null;
+      Assert.StartsWith(firstPrompts[command.EnglishName], Capture(() => result = runCommand.Invoke(command, new object[] { doc, RunMode.Interactive })));
+      Assert.Equal(Result.Cancel, result);
+    }
   }
 
   [Fact]
@@ -74,6 +92,28 @@ public class CommandTests
   }
 
   [Fact]
+  public void LaserCuttingDoesNothingWhenNoOutlineIsPlanar()
+  {
+    var doc = Open("curve Warped 0,0,0 10,0,0 10,10,5 0,10,0 0,0,0");
+    Assert.Contains("0 parts laid out", Type("2dLaserCutting Warped _Enter _Enter"));
+    Assert.Equal(Result.Nothing, Command.LastCommandResult);
+    Assert.Single(doc.Objects);
+  }
+
+  [Fact]
+  public void RunCodeReportsAndFailsAnIdWithNoCode()
+  {
+    var doc = Open("");
+    var plugIn = PlugIn.Find(plugInId);
+    var command = (Command)plugIn.Assembly.GetTypes().First(t => t.IsSubclassOf(typeof(Command))).GetProperty("Instance").GetValue(null);
+    object result = null;
+    var id = Guid.NewGuid();
+    Assert.Contains($"no code for command id {id}",
+      Capture(() => result = plugIn.GetType().GetMethod("RunCode").Invoke(null, new object[] { command, id, doc, RunMode.Interactive })));
+    Assert.Equal(Result.Failure, result);
+  }
+
+  [Fact]
   public void ExportSingleDwgWritesOneFilePerNameAndLeavesOutTheUnnamed()
   {
     var doc = Open("curve Rib 0,0,0 10,0,0 10,10,0 0,0,0\nbox Rib 0,0,0 1,1,1\nbox Plate 0,0,0 2,2,2\ncurve - 0,0,0 1,0,0");
@@ -85,13 +125,15 @@ public class CommandTests
   }
 
   [Fact]
-  public void ExportSingleDwgFailsAndWritesNothingWhenTheFolderIsMissing()
+  public void ExportSingleDwgRefusesAMissingFolderAndDefaultsToTheModelsFolder()
   {
     var doc = Open("box Plate 0,0,0 2,2,2");
     Type($"exportSingleDwg Plate _Enter \"{Path.Combine(folder, "missing")}\"");
     Assert.Equal(Result.Failure, Command.LastCommandResult);
     Assert.False(Directory.Exists(Path.Combine(folder, "missing")));
-    Assert.Empty(Directory.GetFiles(folder, "*.dwg", SearchOption.AllDirectories));
+    Assert.Empty(Directory.GetFiles(folder, "*.dwg"));
+    Type("exportSingleDwg Plate _Enter _Enter");
+    Assert.True(File.Exists(Path.Combine(folder, "Plate.dwg")), "Enter takes the model's folder");
   }
 
   [Fact]
