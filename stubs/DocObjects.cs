@@ -11,7 +11,6 @@ namespace Rhino.DocObjects
   [Flags]
   public enum ObjectType : uint
   {
-    None = 0,
     Curve = 0x4,
     Brep = 0x10,
     InstanceReference = 0x1000,
@@ -79,7 +78,6 @@ namespace Rhino.DocObjects
   {
     readonly RhinoObject rhinoObject;
     public ObjRef(RhinoObject rhinoObject) { this.rhinoObject = rhinoObject; }
-    public Guid ObjectId => rhinoObject.Id;
     public RhinoObject Object() => rhinoObject;
     public Curve Curve() => rhinoObject.Geometry as Curve;
     public Brep Brep() => rhinoObject.Geometry as Brep;
@@ -107,12 +105,8 @@ namespace Rhino.DocObjects.Tables
     public Guid AddInstanceObject(int instanceDefinitionIndex, Transform instanceXform) =>
       Add(new InstanceObject(doc.InstanceDefinitions[instanceDefinitionIndex], instanceXform));
 
-    public RhinoObject FindId(Guid id) => objects.Find(o => o.Id == id);
-
     public IEnumerable<RhinoObject> GetSelectedObjects(bool includeLights, bool includeGrips) =>
       objects.Where(o => o.IsSelected(false) > 0).ToList();
-
-    public bool Select(Guid objectId) => FindId(objectId)?.Select(true) == 1;
 
     public int UnselectAll() => objects.Count(o => o.IsSelected(false) > 0 && o.Select(false) == 1);
 

@@ -17,7 +17,6 @@ namespace Rhino.Geometry
     public static Point3d Origin => new Point3d(0, 0, 0);
     public double DistanceTo(Point3d other) => (this - other).Length;
     public static Vector3d operator -(Point3d a, Point3d b) => new Vector3d(a.X - b.X, a.Y - b.Y, a.Z - b.Z);
-    public static Point3d operator +(Point3d p, Vector3d v) => new Point3d(p.X + v.X, p.Y + v.Y, p.Z + v.Z);
     public override string ToString() => string.Format(CultureInfo.InvariantCulture, "{0},{1},{2}", X, Y, Z);
   }
 
@@ -103,8 +102,6 @@ namespace Rhino.Geometry
 
   public struct BoundingBox
   {
-    public BoundingBox(Point3d min, Point3d max) { Min = min; Max = max; }
-
     public BoundingBox(IEnumerable<Point3d> points)
     {
       var list = points.ToList();

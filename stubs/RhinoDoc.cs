@@ -15,14 +15,13 @@ namespace Rhino
   public enum UnitSystem
   {
     Millimeters = 2,
-    Centimeters = 3,
     Meters = 4,
   }
 
   public static class RhinoMath
   {
     static double Metres(UnitSystem units) =>
-      units == UnitSystem.Millimeters ? 0.001 : units == UnitSystem.Centimeters ? 0.01 : 1;
+      units == UnitSystem.Millimeters ? 0.001 : 1;
 
     /// <summary>The factor that turns a length in from units into to units.</summary>
     public static double UnitScale(UnitSystem from, UnitSystem to) => Metres(from) / Metres(to);
