@@ -27,12 +27,13 @@ namespace RhinoCodePlatform.Rhino3D.Projects.Plugin
       int count = 0;
       foreach (var part in parts)
       {
-        if (!part.Curve().TryGetPlane(out var plane, doc.ModelAbsoluteTolerance))
+        var outline = part.Curve();
+        if (!outline.TryGetPlane(out var plane, doc.ModelAbsoluteTolerance))
         {
           RhinoApp.WriteLine($"{ProjectPlugin.NameOrId(part.Object())} is not planar and is left out.");
           continue;
         }
-        var flat = part.Curve().DuplicateCurve();
+        var flat = outline.DuplicateCurve();
         flat.Transform(Transform.PlaneToPlane(plane, Plane.WorldXY));
         var box = flat.GetBoundingBox(true);
         flat.Transform(Transform.Translation(x - box.Min.X, -box.Min.Y, -box.Min.Z));
